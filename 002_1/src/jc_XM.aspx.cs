@@ -1,0 +1,12 @@
+namespace myCode
+{
+    using System.Web;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using System.Web.UI.HtmlControls;
+    public partial class jc_Manage : System.Web.UI.Page
+    {
+    }
+}

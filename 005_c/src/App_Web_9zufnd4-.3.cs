@@ -1,0 +1,47 @@
+namespace myCode {
+    using System;
+    using System.Web;
+    using System.Web.SessionState;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.HtmlControls;
+    
+    
+    public class Date_BAk : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
+        
+        protected System.Web.UI.HtmlControls.HtmlHead Head11;
+        
+        protected ASP._head_ascx _head1;
+        
+        protected System.Web.UI.WebControls.Button Button1;
+        
+        protected ASP._bottom_ascx _bottom1;
+        
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+        
+        private void Page_Load(object sender, System.EventArgs e) {
+            if ((this.IsPostBack == false)) {
+            }
+        }
+        
+        protected void Button1_Click(object sender, System.EventArgs e) {
+            string newname;
+            newname = Server.MapPath("~\\");
+            string dbName = "车辆管理";
+            C.db.ExeSql(("backup database " + dbName) + (" to disk=\'" + (newname + "Data.bak\'")));
+            HttpContext.Current.Response.Redirect("Data.bak");
+        }
+        
+        protected System.Web.Profile.DefaultProfile Profile {
+            get {
+                return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            }
+        }
+        
+        protected System.Web.HttpApplication ApplicationInstance {
+            get {
+                return this.Context.ApplicationInstance;
+            }
+        }
+    }
+}
