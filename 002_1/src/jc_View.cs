@@ -13,14 +13,14 @@ namespace myCode
     public class jc_View : System.Web.UI.Page
     {
         public  string ID = "";
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected Label Label2;
         protected Label Label3;
         protected Label Label4;
         protected Label Label5;
         protected Label Label6;
         protected Label Label7;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected HtmlForm form1;
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -12,7 +12,7 @@ namespace myCode
 {
     public class wxcmc_Manage : System.Web.UI.Page
     {
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected LinkButton pageLinkButton1;
         protected LinkButton pageLinkButton2;
         protected LinkButton pageLinkButton3;
@@ -28,7 +28,7 @@ namespace myCode
         protected Button Button1;
         protected Button Button2;
         protected DataGrid DataGrid1;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected HtmlForm form1;
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="cl_Manage.aspx.cs" inherits="myCode.cl_Manage"  enableEventValidation="false" ValidateRequest="false"  Culture="zh-CN" UICulture="auto"%>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="cl_Manage.aspx.cs" inherits="myCode.cl_Manage"  enableEventValidation="false" ValidateRequest="false"  Culture="zh-CN" UICulture="auto"%>
 <%@ Register Src="_head.ascx" TagName="_head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc5" %>
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -88,34 +88,34 @@
                                     <asp:CheckBox runat="server" ID="chkExport" />
                                 </ItemTemplate>
                             </asp:TemplateColumn>
-                            <asp:BoundColumn DataField="ID" HeaderText="ID">
+                            <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="车牌号" HeaderText="车牌号">
+                            <asp:BoundColumn DataField="车牌号" HeaderText="车牌号" SortExpression="车牌号">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="座位数" HeaderText="座位数">
+                            <asp:BoundColumn DataField="座位数" HeaderText="座位数" SortExpression="座位数">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型">
+                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型" SortExpression="车辆类型">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="驾驶员" HeaderText="驾驶员">
+                            <asp:BoundColumn DataField="驾驶员" HeaderText="驾驶员" SortExpression="驾驶员">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="联系电话" HeaderText="联系电话">
+                            <asp:BoundColumn DataField="联系电话" HeaderText="联系电话" SortExpression="联系电话">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn  DataField="购置日期" HeaderText="购置日期" DataFormatString="{0:yyyy-MM-dd}">
+                            <asp:BoundColumn  DataField="购置日期" HeaderText="购置日期" SortExpression="购置日期" DataFormatString="{0:yyyy-MM-dd}">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="载重量" HeaderText="载重量">
+                            <asp:BoundColumn DataField="载重量" HeaderText="载重量" SortExpression="载重量">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="发动机型号" HeaderText="发动机型号">
+                            <asp:BoundColumn DataField="发动机型号" HeaderText="发动机型号" SortExpression="发动机型号">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="车辆所在单位" HeaderText="车辆所在单位">
+                            <asp:BoundColumn DataField="车辆所在单位" HeaderText="车辆所在单位" SortExpression="车辆所在单位">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
                            

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeFile="wx_View.aspx.cs" Inherits="myCode.wx_View" Strict="True" EnableEventValidation="false" %>
+<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeBehind="wx_View.aspx.cs" Inherits="myCode.wx_View" Strict="True" EnableEventValidation="false" %>
 <%@ Import namespace="System.Data" %>
 <%@ Import namespace="System.Data.SqlClient" %>
 <%@ Register TagPrefix="uc" TagName="head" Src="_head.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="wxcmc_View.aspx.cs" Inherits="myCode.wxcmc_View" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="wxcmc_View.aspx.cs" Inherits="myCode.wxcmc_View" EnableEventValidation="false" %>
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc1" %>
 <%@ Register src="_head.ascx" tagname="_head" tagprefix="uc2" %>
 

@@ -9,7 +9,7 @@ namespace myCode {
     
     public class ljgh_Manage : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         
         protected System.Web.UI.WebControls.LinkButton pageLinkButton1;
         
@@ -41,7 +41,7 @@ namespace myCode {
         
         protected System.Web.UI.WebControls.DataGrid DataGrid1;
         
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

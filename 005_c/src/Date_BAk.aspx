@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Date_BAk.aspx.cs" Inherits="myCode.Date_BAk" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Date_BAk.aspx.cs" Inherits="myCode.Date_BAk" %>
 
 <%@ Register Src="_head.ascx" TagName="head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="bottom" TagPrefix="uc1" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TJ.aspx.cs" Inherits="myCode.jc_Manage" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TJ.aspx.cs" Inherits="myCode.TJ" %>
 
 <%@ Register Src="AnalyticsGraph.ascx" TagName="AnalyticsGraph" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc4" %>
@@ -55,22 +55,22 @@
                         <ItemStyle BackColor="#F7F6F3" ForeColor="#333333" Font-Bold="False" Font-Italic="False" Font-Overline="False" Font-Strikeout="False" Font-Underline="False" Wrap="False" />
                         <HeaderStyle BackColor="#5D7B9D" Font-Bold="True" ForeColor="White" Wrap="False" />
                         <Columns>
-                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型">
+                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型" SortExpression="车辆类型">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="车牌号" HeaderText="车牌号">
+                            <asp:BoundColumn DataField="车牌号" HeaderText="车牌号" SortExpression="车牌号">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="行驶里程" HeaderText="行驶里程">
+                            <asp:BoundColumn DataField="行驶里程" HeaderText="行驶里程" SortExpression="行驶里程">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="检测人员" HeaderText="检测人员">
+                            <asp:BoundColumn DataField="检测人员" HeaderText="检测人员" SortExpression="检测人员">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="状态" HeaderText="状态">
+                            <asp:BoundColumn DataField="状态" HeaderText="状态" SortExpression="状态">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="检测时间" DataFormatString="{0:yyyy-MM-dd}" HeaderText="检测时间">
+                            <asp:BoundColumn DataField="检测时间" DataFormatString="{0:yyyy-MM-dd}" HeaderText="检测时间" SortExpression="检测时间">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
                             <asp:TemplateColumn>

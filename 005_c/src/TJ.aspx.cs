@@ -7,9 +7,9 @@ using System.Web.UI.HtmlControls;
 
 namespace myCode
 {
-    public partial class jc_Manage
+    public partial class TJ
     {
-        public jc_Manage()
+        public TJ()
         {
             Server.ScriptTimeout = 30000000;
         }

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="_bottom.ascx.cs" Inherits="bottom" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="_bottom.ascx.cs" Inherits="bottom" %>
 <div class="buttom">
     <table width="995" height="25" border="0" align="center" cellpadding="0" cellspacing="0" background="images/touzi/foot_bg.jpg">
       <tr>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="fdjxh_Manage.aspx.cs" Inherits="myCode.fdjxh_Manage" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fdjxh_Manage.aspx.cs" Inherits="myCode.fdjxh_Manage" %>
 <%@ Register Src="_head.ascx" TagName="_head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -80,10 +80,10 @@
                                     <asp:CheckBox ID="chkExport" runat="server"></asp:CheckBox>
                                 </ItemTemplate>
                             </asp:TemplateColumn>
-                            <asp:BoundColumn DataField="ID" HeaderText="ID">
+                            <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="发动机型号" HeaderText="发动机型号">
+                            <asp:BoundColumn DataField="发动机型号" HeaderText="发动机型号" SortExpression="发动机型号">
                                 <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
                             <asp:TemplateColumn>

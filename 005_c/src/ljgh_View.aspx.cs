@@ -11,9 +11,9 @@ namespace myCode
 {
     public class ljgh_View : System.Web.UI.Page
     {
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected Label Label2;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected HtmlForm form1;
 
         protected void Page_Load(object sender, EventArgs e)

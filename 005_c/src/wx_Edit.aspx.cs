@@ -11,12 +11,12 @@ namespace myCode
 {
     public class wx_Edit : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
     {
-        protected ASP._head_ascx _head1;
-        protected ASP.usrdpl_ascx TextBox2;
-        protected ASP.usrdpl_ascx TextBox3;
+        protected _head _head1;
+        protected usrDpl TextBox2;
+        protected usrDpl TextBox3;
         protected System.Web.UI.WebControls.TextBox TextBox4;
         protected System.Web.UI.WebControls.Button Button1;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
 
         /// <summary>

@@ -7,9 +7,16 @@ namespace myCode {
     ///<summary>
     ///AnalyticsGraph.ascx 用户控件的代码隐藏类。
     ///</summary>
+    public enum AnalyticsType { Pie }
+
     public class AnalyticsGraph : System.Web.UI.UserControl {
         protected ZedGraph.Web.ZedGraphWeb zedGraphControl;
+        public AnalyticsType Type;
+        public string Title = "";
+        public System.Collections.Generic.List<string> NameList = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<int> ScaleData = new System.Collections.Generic.List<int>();
         protected void Page_Load(object sender, EventArgs e) {
+            zedGraphControl.RenderGraph += new ZedGraphWebControlEventHandler(zedGraphControl_RenderGraph);
             if (!this.IsPostBack) {
                 Graph_load();
             }
@@ -91,6 +98,14 @@ namespace myCode {
             zedGraphControl.PaneFill.ColorOpacity = 100f;
             zedGraphControl.PaneFill.IsScaled = true;
             zedGraphControl.PaneFill.IsVisible = true;
+        }
+        //按 ScaleData 和 NameList 画饼图
+        void zedGraphControl_RenderGraph(ZedGraphWeb web, Graphics g, ZedGraph.MasterPane pane) {
+            ZedGraph.GraphPane myPane = pane[0];
+            myPane.Title = Title;
+            for (int i = 0; i < ScaleData.Count; i++) {
+                myPane.AddPieSlice(ScaleData[i], NameList[i]);
+            }
         }
         //图像主题设置
         void AddStyle(ZedGraph.Web.ZedGraphWebFontSpec spec) {

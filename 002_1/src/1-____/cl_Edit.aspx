@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="cl_Edit.aspx.cs" Inherits="myCode.cl_Edit" EnableEventValidation="False" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="cl_Edit.aspx.cs" Inherits="myCode.cl_Edit" EnableEventValidation="False" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
 
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
 
@@ -32,7 +32,7 @@
  
 <tr>
 	<td bgcolor="#FAFAFA">车辆类型</td>		
-	<td bgcolor="#FAFAFA"><uc3:usrdpl ID="TextBox4" runat="server" />
+	<td bgcolor="#FAFAFA"><uc3:usrdpl ID="TextBox4" runat="server" TableName="车辆类型" />
               <font color=#FF0000>*</font>  </td>		
  </tr>
  
@@ -63,7 +63,7 @@
  
 <tr>
 	<td bgcolor="#FAFAFA">发动机型号</td>		
-	<td bgcolor="#FAFAFA"><uc3:usrdpl ID="TextBox9" runat="server" />
+	<td bgcolor="#FAFAFA"><uc3:usrdpl ID="TextBox9" runat="server" TableName="发动机型号" />
               <font color=#FF0000>*</font>  </td>		
  </tr>
  

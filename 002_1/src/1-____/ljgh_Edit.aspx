@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ljgh_Edit.aspx.cs" Inherits="myCode.ljgh_Edit" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ljgh_Edit.aspx.cs" Inherits="myCode.ljgh_Edit" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
 
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">

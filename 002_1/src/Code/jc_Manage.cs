@@ -11,11 +11,11 @@ using System.Data.SqlClient;
 
 namespace myCode
 {
-    public class jc_Manage : System.Web.UI.Page
+    public partial class jc_Manage : System.Web.UI.Page
     {
         public string V;
         public string T;
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected LinkButton pageLinkButton1;
         protected LinkButton pageLinkButton2;
         protected LinkButton pageLinkButton3;
@@ -28,12 +28,13 @@ namespace myCode
         protected Button Button1;
         protected Button Button2;
         protected DataGrid DataGrid1;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected HtmlForm form1;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!this.IsPostBack)
             {
+                cmdDelALL.Attributes.Add("OnClick", "return confirm('是否批量删除已选择的数据？')");
                 ViewState["z"] = C.ChkFormStr(Server.UrlDecode(Request.QueryString["z"]));
                 V = C.ChkFormStr(Server.UrlDecode(Request.QueryString["v"]));
                 T = C.ChkFormStr(Server.UrlDecode(Request.QueryString["t"]));
@@ -139,15 +140,6 @@ namespace myCode
             BindGrid();
         }
 
-        protected void DataGrid1_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
-        {
-            if ((e.Item.ItemType == ListItemType.Item) || (e.Item.ItemType == ListItemType.AlternatingItem))
-            {
-                e.Item.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#eeeeff'");
-                e.Item.Attributes.Add("onmouseout", "this.style.backgroundColor=c;");
-            }
-
-        }
         protected void Button1_Click(object sender, EventArgs e)
         {
             DataGrid1.CurrentPageIndex = 0;

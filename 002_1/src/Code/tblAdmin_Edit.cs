@@ -12,12 +12,12 @@ namespace myCode
 {
     public class tblAdmin_Edit : System.Web.UI.Page
     {
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected TextBox TextBox2;
         protected TextBox TextBox3;
         protected DropDownList TextBox4;
         protected Button Button1;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected HtmlForm form1;
         protected void Page_Load(object sender, EventArgs e)
         {

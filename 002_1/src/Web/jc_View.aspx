@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="jc_View.aspx.cs" Inherits="myCode.jc_View" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="jc_View.aspx.cs" Inherits="myCode.jc_View" %>
 <%@ Register Src="_head.ascx" TagName="_head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc2" %>
 

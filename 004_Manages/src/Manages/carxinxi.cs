@@ -37,7 +37,7 @@ namespace myCode
             //排序
             string strSort = (string)ViewState["strSort"];
             string strSortold = (string)ViewState["strSortold"];
-            if (Convert.ToString(strSort) != "")
+            if (strSort + "" != "")
             {
                 if (strSort != strSortold)
                 {

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 namespace myCode
 {
-	public partial class jc_Manage : System.Web.UI.Page
+	public partial class TJ : System.Web.UI.Page
 	{
 		public string V;
 		public string T;
@@ -42,6 +42,11 @@ namespace myCode
 			DataTable xdt=C.db.GetDs(s).Tables[0];
 			
 			DataView xdv=new DataView(xdt);
+			
+			if(((string)ViewState["strSort"])+""!="")
+			{
+				xdv.Sort=(string)ViewState["strSort"];
+			}
 			
 			this.DataGrid1.DataSource=xdv;
 			this.DataGrid1.DataBind();

@@ -8,7 +8,7 @@ namespace myCode
 
     public class fdjxh_Manage : System.Web.UI.Page
     {
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected System.Web.UI.WebControls.LinkButton pageLinkButton1;
         protected System.Web.UI.WebControls.LinkButton pageLinkButton2;
         protected System.Web.UI.WebControls.LinkButton pageLinkButton3;
@@ -24,7 +24,7 @@ namespace myCode
         protected System.Web.UI.WebControls.Button Button1;
         protected System.Web.UI.WebControls.Button Button2;
         protected System.Web.UI.WebControls.DataGrid DataGrid1;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
 
         public void BindGrid()

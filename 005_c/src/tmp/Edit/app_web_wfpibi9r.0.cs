@@ -17,7 +17,7 @@ namespace myCode {
     ///</summary>
     public class cllx_Manage : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         
         protected System.Web.UI.WebControls.LinkButton pageLinkButton1;
         
@@ -49,7 +49,7 @@ namespace myCode {
         
         protected System.Web.UI.WebControls.DataGrid DataGrid1;
         
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

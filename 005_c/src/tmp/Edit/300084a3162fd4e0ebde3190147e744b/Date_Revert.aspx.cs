@@ -19,13 +19,13 @@ namespace myCode {
         
         protected System.Web.UI.HtmlControls.HtmlHead Head11;
         
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         
         protected System.Web.UI.WebControls.FileUpload FileUpload1;
         
         protected System.Web.UI.WebControls.Button Button1;
         
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

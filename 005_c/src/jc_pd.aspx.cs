@@ -9,9 +9,9 @@ using System.Web.UI.HtmlControls;
 
 namespace myCode
 {
-    public class cllx_Edit : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    public class jc_pd : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
     {
-        protected ASP._head_ascx _head1;
+        protected _head _head1;
         protected System.Web.UI.WebControls.Label Label1;
         protected System.Web.UI.WebControls.Label TextBox2;
         protected System.Web.UI.WebControls.Label TextBox3;
@@ -26,7 +26,7 @@ namespace myCode
         protected System.Web.UI.WebControls.TextBox TextBox11;
         protected System.Web.UI.WebControls.TextBox TextBox12;
         protected System.Web.UI.WebControls.Button Button2;
-        protected ASP._bottom_ascx _bottom1;
+        protected bottom _bottom1;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
 
         /// <summary>

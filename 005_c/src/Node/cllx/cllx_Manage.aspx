@@ -1,4 +1,4 @@
-<%@ Page Language="C#" EnableEventValidation="false" AutoEventWireup="true"  CodeFile="cllx_Manage.aspx.cs" Inherits="myCode.cllx_Manage" %>
+<%@ Page Language="C#" EnableEventValidation="false" AutoEventWireup="true"  CodeBehind="cllx_Manage.aspx.cs" Inherits="myCode.cllx_Manage" %>
 <%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -94,25 +94,25 @@
                                     <asp:CheckBox id="chkExport" runat="server"></asp:CheckBox>
                                 </ItemTemplate> 
                             </asp:TemplateColumn>
-                            <asp:BoundColumn DataField="ID" HeaderText="ID">
+                            <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID">
                             <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型">
+                            <asp:BoundColumn DataField="车辆类型" HeaderText="车辆类型" SortExpression="车辆类型">
                             <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="怠速CO" HeaderText="怠速CO">
+                            <asp:BoundColumn DataField="怠速CO" HeaderText="怠速CO" SortExpression="怠速CO">
                             <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                            <asp:BoundColumn DataField="怠速HC" HeaderText="怠速HC">
+                            <asp:BoundColumn DataField="怠速HC" HeaderText="怠速HC" SortExpression="怠速HC">
                             <ItemStyle Wrap="False" />
                             </asp:BoundColumn>
-                             <asp:BoundColumn DataField="高怠速CO" HeaderText="高怠速CO">
+                             <asp:BoundColumn DataField="高怠速CO" HeaderText="高怠速CO" SortExpression="高怠速CO">
                              <ItemStyle Wrap="False" />
                              </asp:BoundColumn>
-                             <asp:BoundColumn DataField="高怠速HC" HeaderText="高怠速HC">
+                             <asp:BoundColumn DataField="高怠速HC" HeaderText="高怠速HC" SortExpression="高怠速HC">
                              <ItemStyle Wrap="False" />
                              </asp:BoundColumn>
-                                <asp:BoundColumn DataField="灯光强度" HeaderText="灯光强度">
+                                <asp:BoundColumn DataField="灯光强度" HeaderText="灯光强度" SortExpression="灯光强度">
                                 <ItemStyle Wrap="False" />
                                 </asp:BoundColumn>
                               <asp:TemplateColumn>

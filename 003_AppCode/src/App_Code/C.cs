@@ -1,0 +1,116 @@
+namespace myCode
+{
+    using System.Web;
+
+    public class C
+    {
+        public static DB db = new DB();
+
+        // 表单内容放进SQL引号之间
+        public static string ChkFormStr(string str)
+        {
+            if (str == null)
+            {
+                return "";
+            }
+            return str.Replace("'", "''");
+        }
+
+        public static string ChkPub(string str)
+        {
+            return ChkFormStr(str);
+        }
+
+        public static string ChkFormStrDate(string str)
+        {
+            System.DateTime dt;
+            if (!System.DateTime.TryParse(str, out dt))
+            {
+                return "";
+            }
+            return dt.ToString("yyyy-MM-dd");
+        }
+
+        public static string GetDate(string str)
+        {
+            return ChkFormStrDate(str);
+        }
+
+        public static string HtmlToText(string str)
+        {
+            return HttpUtility.HtmlDecode(str);
+        }
+
+        public static bool isNumber(string str)
+        {
+            double d;
+            return double.TryParse(str, System.Globalization.NumberStyles.Float, null, out d);
+        }
+
+        public static int Cint(string str)
+        {
+            double d;
+            if (!double.TryParse(str, System.Globalization.NumberStyles.Float, null, out d))
+            {
+                return 0;
+            }
+            return System.Convert.ToInt32(d);
+        }
+
+        public static bool isExist(string table, string where)
+        {
+            return db.LookUp("select count(*) from [" + table + "] where " + where) != "0";
+        }
+
+        public static void echo(string str)
+        {
+            HttpContext.Current.Response.Write(str);
+        }
+
+        public static void msg(string str)
+        {
+            echo("<script>alert('" + str + "');</script>");
+        }
+
+        public static void GotoURL(string url)
+        {
+            echo("<script>location.href='" + url + "';</script>");
+        }
+
+        public static void RefreshParent()
+        {
+            echo("<script>if(window.parent!=window)window.parent.location.reload();</script>");
+        }
+
+        public static void RefreshParent(string url)
+        {
+            echo("<script>window.parent.location.href='" + url + "';</script>");
+        }
+
+        public static void CloseWindowRefreshOpenform()
+        {
+            echo("<script>if(window.opener)window.opener.location.href=window.opener.location.href;window.close();</script>");
+        }
+
+        public static void SetCookie(string name, string value)
+        {
+            HttpContext.Current.Response.Cookies.Set(new HttpCookie(name, HttpUtility.UrlEncode(value)));
+        }
+
+        public static string GetCookie(string name)
+        {
+            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
+            return cookie == null ? "" : HttpUtility.UrlDecode(cookie.Value);
+        }
+
+        public static void SetSession(string name, string value)
+        {
+            HttpContext.Current.Session[name] = value;
+        }
+
+        public static string GetSession(string name)
+        {
+            return HttpContext.Current.Session[name] + "";
+        }
+    }
+}

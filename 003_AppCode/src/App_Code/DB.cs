@@ -1,0 +1,55 @@
+namespace myCode
+{
+    public class DB
+    {
+        private System.Data.Common.DbProviderFactory factory = System.Data.Common.DbProviderFactories.GetFactory(
+            System.Configuration.ConfigurationManager.AppSettings["DataProvider"] ?? "System.Data.SqlClient");
+
+        private System.Data.Common.DbCommand GetCommand(string sql)
+        {
+            System.Data.Common.DbConnection conn = factory.CreateConnection();
+            conn.ConnectionString = System.Configuration.ConfigurationManager.AppSettings["DataString"];
+            conn.Open();
+            System.Data.Common.DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            return cmd;
+        }
+
+        public System.Data.DataSet GetDs(string sql)
+        {
+            System.Data.DataSet ds = new System.Data.DataSet();
+            using (System.Data.Common.DbCommand cmd = GetCommand(sql))
+            using (cmd.Connection)
+            {
+                System.Data.Common.DbDataAdapter da = factory.CreateDataAdapter();
+                da.SelectCommand = cmd;
+                da.Fill(ds);
+            }
+            return ds;
+        }
+
+        public System.Data.DataTable GetTb(string sql)
+        {
+            return GetDs(sql).Tables[0];
+        }
+
+        public string LookUp(string sql)
+        {
+            using (System.Data.Common.DbCommand cmd = GetCommand(sql))
+            using (cmd.Connection)
+            {
+                object o = cmd.ExecuteScalar();
+                return (o == null || o == System.DBNull.Value) ? "" : o.ToString();
+            }
+        }
+
+        public void ExeSql(string sql)
+        {
+            using (System.Data.Common.DbCommand cmd = GetCommand(sql))
+            using (cmd.Connection)
+            {
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fdjxh_view.aspx_2.cs" Inherits="myCode.fdjxh_View" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
+
+<%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server"><title>发动机型号详情</title>
+ <script src="js/calendar.js"></script> 
+      <link href="Css/style.css" rel="stylesheet" type="text/css" /><link href="style.css" rel="stylesheet" type="text/css" /></head>
+<body>
+    <form id="form1" runat="server">
+ <uc1:_head ID="_head1" runat="server" />
+ 
+   <table width=100% border="0" cellpadding="1" cellspacing="1" class="tabletitle1">
+
+<tr>
+	<td bgcolor="#FAFAFA">发动机型号</td>		
+	<td bgcolor="#FAFAFA"><asp:Label ID="Label2" runat="server"></asp:Label>  </td>		
+ </tr>
+ 
+</table>
+  <uc2:_bottom ID="_bottom1" runat="server" />
+    </form>
+</body> 
+</html>
