@@ -30,7 +30,7 @@ if ! sql -e 'select 1' >/dev/null 2>&1; then
         mariadb-install-db --no-defaults --datadir="$DATA" --auth-root-authentication-method=normal >"$RUN/mariadb-install.log"
     fi
     mariadbd --no-defaults --datadir="$DATA" --socket="$DATA/sock" --port=3307 --bind-address=127.0.0.1 \
-        --user=root --sql-mode=MSSQL --character-set-server=utf8mb4 >"$RUN/mariadb.log" 2>&1 &
+        --user=root --sql-mode=MSSQL,NO_BACKSLASH_ESCAPES --character-set-server=utf8mb4 >"$RUN/mariadb.log" 2>&1 &
     pids+=($!)
     for _ in $(seq 60); do sql -e 'select 1' >/dev/null 2>&1 && break; sleep 1; done
 fi

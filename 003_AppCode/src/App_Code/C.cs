@@ -6,14 +6,14 @@ namespace myCode
     {
         public static DB db = new DB();
 
-        // 表单内容放进SQL引号之间
+        // 表单内容放进SQL引号之间: 单引号存为 &#39; (HtmlToText 还原)
         public static string ChkFormStr(string str)
         {
             if (str == null)
             {
                 return "";
             }
-            return str.Replace("'", "''");
+            return str.Replace("'", "&#39;");
         }
 
         public static string ChkPub(string str)
