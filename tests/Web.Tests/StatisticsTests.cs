@@ -56,10 +56,10 @@ public class StatisticsTests(SiteFixture site)
         site.Sql($"insert into 机车 (机车,类型) values ('{locomotive}',0);" +
             $"insert into 配件分配 (机车号,发动机型号,到货状态,移交者) values ('{locomotive}','M1','1-已到货','{locomotive}'),('{locomotive}','M2','2-未到货','{locomotive}');" +
             $"insert into 配件在途 (机车号,发动机型号) values ('{locomotive}','M3');" +
-            $"insert into 物资出入库 (机车号,发动机型号,修车时间) values ('{locomotive}','M4','2020-01-01')");
+            $"insert into 物资出入库 (机车号,发动机型号) values ('{locomotive}','M4')");
         var b = site.Browser();
         b.Get("admin_old/tj.aspx");
         Assert.Contains(" 机车号车数 到货 未到货 在途 接收 移交 修车 出车 检测 超期检测 超期移交 超期移交1 超期移交2 ", b.Text);
-        Assert.Contains(" 2 1 1 1 1 1 0 1 1 0 1 1 0 ", b.Text);
+        Assert.Contains(" 2 1 1 1 1 1 1 1 1 0 0 0 0 ", b.Text);
     }
 }
