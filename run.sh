@@ -50,6 +50,7 @@ error_log $RUN/nginx-error.log;
 events {}
 http {
     access_log off;
+    charset utf-8;
     client_body_temp_path $RUN/nginx-body;
     fastcgi_temp_path $RUN/nginx-fastcgi;
     proxy_temp_path $RUN/nginx-proxy;

@@ -105,21 +105,21 @@
                             <asp:TemplateColumn>
                                 <ItemTemplate>
                         <a href='jc_pd.aspx?ID=<%# Server.UrlEncode(DataBinder.Eval(Container.DataItem, "ID").ToString()) %>'
-                            target="_blank">评定</a>
+                            target="_blank" rel="opener">评定</a>
                     </ItemTemplate>
                                 <ItemStyle Wrap="False" />
                             </asp:TemplateColumn>
                             <asp:TemplateColumn>
                                 <ItemTemplate>
                         <a href='jc_op.aspx?ID=<%# Server.UrlEncode(DataBinder.Eval(Container.DataItem, "ID").ToString()) %>'
-                            target="_blank">检测</a>
+                            target="_blank" rel="opener">检测</a>
                     </ItemTemplate>
                                 <ItemStyle Wrap="False" />
                             </asp:TemplateColumn>
                             <asp:TemplateColumn>
                                 <ItemTemplate>
                         <a href='wx_Manage.aspx?ID=<%# Server.UrlEncode(DataBinder.Eval(Container.DataItem, "ID").ToString()) %>'
-                            target="_blank">维修</a>
+                            target="_blank" rel="opener">维修</a>
                     </ItemTemplate>
                                 <ItemStyle Wrap="False" />
                             </asp:TemplateColumn>

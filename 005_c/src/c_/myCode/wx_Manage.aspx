@@ -14,7 +14,7 @@
  <uc1:_head ID="_head1" runat="server" />
 <table width="100%" border="0" cellpadding="1" cellspacing="1" class="tabletitle1">
   <tr>
-    <td bgcolor="#fafafa"><a href="wx_Edit.aspx" target="_blank">添加维修</a>&nbsp;
+    <td bgcolor="#fafafa"><a href="wx_Edit.aspx" target="_blank" rel="opener">添加维修</a>&nbsp;
         <asp:Button ID="Button3" runat="server" OnClick="Button3_Click" Text="将车辆 再次提交检测" /></td>
   </tr>
 </table>
@@ -95,7 +95,7 @@
                             <asp:TemplateColumn>
                                 <ItemTemplate>
                         <a href='wx_Edit.aspx?ID=<%# Server.UrlEncode(DataBinder.Eval(Container.DataItem, "ID").ToString()) %>'
-                            target="_blank">修改</a>
+                            target="_blank" rel="opener">修改</a>
                     </ItemTemplate>
                                 <ItemStyle Wrap="False" />
                             </asp:TemplateColumn>
