@@ -10,7 +10,7 @@ public class LookupTests(SiteFixture site)
     [Fact]
     public void Engine_model_is_added_edited_and_viewed()
     {
-        var name = "EQ" + Guid.NewGuid().ToString("N")[..6];
+        var name = @"EQ\" + Guid.NewGuid().ToString("N")[..6];
         var b = site.Browser();
         b.Get("fdjxh_Edit.aspx");
         b.Post("fdjxh_Edit.aspx", ("TextBox2", ""), ("Button1", "提交"));
