@@ -187,10 +187,17 @@ public static class ListPage
         b.Post(page, ("dplField", column), ("txtWhereValue", prefix), ("Button1", "查询"));
         Assert.Matches(@"页次: 1/2 总数: 21 ", b.Text);
         Assert.Contains("真得要删除吗", b.Row($"{prefix}-01"));
-        b.Click(page, "pageLinkButton2");
+        b.Click(page, "pageLinkButton4");
         Assert.Matches(@"页次: 2/2 ", b.Text);
         Assert.Contains($"{prefix}-21", b.Page);
         Assert.DoesNotContain($"{prefix}-01", b.Page);
+        b.Click(page, "pageDropDownList1", ("pageDropDownList1", "1页"));
+        Assert.Matches(@"页次: 1/2 ", b.Text);
+        Assert.Contains($"{prefix}-01", b.Page);
+        b.Click(page, "pageLinkButton2");
+        Assert.Matches(@"页次: 2/2 ", b.Text);
+        b.Click(page, "pageLinkButton3");
+        Assert.Matches(@"页次: 1/2 ", b.Text);
         b.Click(page, "pageDropDownListPer", ("pageDropDownListPer", "50"));
         Assert.Matches(@"页次: 1/1 总数: 21 ", b.Text);
 
