@@ -50,16 +50,19 @@ public class StatisticsTests(SiteFixture site)
     }
 
     [Fact]
-    public void Locomotive_parts_are_counted_per_locomotive()
+    public void Locomotive_parts_are_counted_per_locomotive_with_overdue_detections_after_10_and_21_days()
     {
         var locomotive = "J" + Guid.NewGuid().ToString("N")[..6];
         site.Sql($"insert into 机车 (机车,类型) values ('{locomotive}',0);" +
-            $"insert into 配件分配 (机车号,发动机型号,到货状态,移交者) values ('{locomotive}','M1','1-已到货','{locomotive}'),('{locomotive}','M2','2-未到货','{locomotive}');" +
-            $"insert into 配件在途 (机车号,发动机型号) values ('{locomotive}','M3');" +
-            $"insert into 物资出入库 (机车号,发动机型号) values ('{locomotive}','M4')");
+            $"insert into 配件分配 (机车号,发动机型号,到货状态,移交者) values ('{locomotive}','M1','1-已到货','{locomotive}'),('{locomotive}','M2','1-已到货','{locomotive}'),('{locomotive}','M3','2-未到货','{locomotive}');" +
+            $"insert into 配件在途 (机车号,发动机型号) values ('{locomotive}','M4');" +
+            $"insert into 物资出入库 (机车号,发动机型号,接收时间,移交时间,修车时间,出车时间,故障检测时间) values " +
+            $"('{locomotive}','E',now(),null,null,null,now() - interval 3 day)," +
+            $"('{locomotive}','F',now(),null,now() - interval 30 day,null,now() - interval 30 day)," +
+            $"('{locomotive}','G',null,now(),now(),now(),null)");
         var b = site.Browser();
         b.Get("admin_old/tj.aspx");
         Assert.Contains(" 机车号车数 到货 未到货 在途 接收 移交 修车 出车 检测 超期检测 超期移交 超期移交1 超期移交2 ", b.Text);
-        Assert.Contains(" 2 1 1 1 1 1 1 1 1 0 0 0 0 ", b.Text);
+        Assert.Contains(" 3 2 1 1 1 2 1 2 1 1 1 1 1 ", b.Text);
     }
 }

@@ -11,7 +11,8 @@ namespace myCode
             conn.ConnectionString = System.Configuration.ConfigurationManager.AppSettings["DataString"];
             conn.Open();
             System.Data.Common.DbCommand cmd = conn.CreateCommand();
-            cmd.CommandText = sql;
+            // SQL Server 的 getdate()-N 是 N 天前, 其他数据库写成 date_sub
+            cmd.CommandText = factory is System.Data.SqlClient.SqlClientFactory ? sql : System.Text.RegularExpressions.Regex.Replace(sql, @"getdate\(\)\s*-\s*(\d+)", "date_sub(getdate(), interval $1 day)");
             return cmd;
         }
 
