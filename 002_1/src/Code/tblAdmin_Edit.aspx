@@ -18,7 +18,7 @@
  
 <tr>
 	<td bgcolor="#FAFAFA">密码</td>		
-	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox3" runat="server"></asp:TextBox>  </td>		
+	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox3" runat="server" TextMode="Password"></asp:TextBox>  </td>		
  </tr>
  
 <tr>

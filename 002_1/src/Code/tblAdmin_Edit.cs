@@ -76,7 +76,7 @@ namespace myCode
             {
                 strSql = "Insert into [tblAdmin](用户名称,密码,权限)values('"
                     + USERNAME + "','"
-                    + PSW + "','" + Quans + "')";
+                    + C.HashPsw(PSW) + "','" + Quans + "')";
             }
             else
             {
@@ -86,8 +86,8 @@ namespace myCode
                     return;
                 }
                 strSql = "Update [tblAdmin] set 用户名称='"
-                 + USERNAME + "' ,密码='"
-                    + PSW + "' ,权限='" + Quans + "'  where id=" + id;
+                 + USERNAME + (PSW == "" ? "" : "' ,密码='" + C.HashPsw(PSW))
+                    + "' ,权限='" + Quans + "'  where id=" + id;
             }
 
             C.db.ExeSql(strSql);

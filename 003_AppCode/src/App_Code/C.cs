@@ -50,11 +50,44 @@ namespace myCode
         public static int Cint(string str)
         {
             double d;
-            if (!double.TryParse(str, System.Globalization.NumberStyles.Float, null, out d))
+            if (!double.TryParse(str, System.Globalization.NumberStyles.Float, null, out d) || d > int.MaxValue || d < int.MinValue)
             {
                 return 0;
             }
             return System.Convert.ToInt32(d);
+        }
+
+        public static double Cdbl(string str)
+        {
+            double d;
+            return double.TryParse(str, System.Globalization.NumberStyles.Float, null, out d) ? d : 0;
+        }
+
+        // 密码存为加盐哈希: Base64(16字节盐 + PBKDF2 20字节)
+        public static string HashPsw(string psw)
+        {
+            byte[] salt = new byte[16];
+            new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(salt);
+            return HashPsw(psw, salt);
+        }
+
+        public static bool CheckPsw(string psw, string hash)
+        {
+            byte[] salt = new byte[16];
+            if (hash.Length != 48)
+            {
+                return false;
+            }
+            System.Array.Copy(System.Convert.FromBase64String(hash), salt, 16);
+            return HashPsw(psw, salt) == hash;
+        }
+
+        private static string HashPsw(string psw, byte[] salt)
+        {
+            byte[] all = new byte[36];
+            salt.CopyTo(all, 0);
+            new System.Security.Cryptography.Rfc2898DeriveBytes(psw, salt, 10000).GetBytes(20).CopyTo(all, 16);
+            return System.Convert.ToBase64String(all);
         }
 
         public static bool isExist(string table, string where)

@@ -13,8 +13,8 @@ namespace myCode
             {
                 if (Request["ac"] == "out")
                 {
-                    C.SetCookie("isAdmin", "");
-                    C.SetCookie("isPsw", "");
+                    C.SetSession("isAdmin", "");
+                    C.SetSession("isPsw", "");
                     C.RefreshParent("index.aspx");
                 }
             }
@@ -32,17 +32,17 @@ namespace myCode
             string password = C.ChkFormStr(TextBox3.Text) + "";
             string sql;
 
-            sql = "select Count(*) from tblAdmin where 权限='检测员' and 用户名称='" + username.Replace("'", "''") + "'and 密码='" + password.Replace("'", "''") + "'";
+            sql = "select 密码 from tblAdmin where 权限='检测员' and 用户名称='" + username.Replace("'", "''") + "'";
 
-            if (C.db.LookUp(sql) == "0")
+            if (!C.CheckPsw(password, C.db.LookUp(sql)))
             {
                 C.msg("用户名或密码错误!");
                 TextBox2.Focus();
                 return;
             }
 
-            C.SetCookie("isAdmin", username);
-            C.SetCookie("isPsw", password);
+            C.SetSession("isAdmin", username);
+            C.SetSession("isPsw", password);
             C.RefreshParent();
             C.GotoURL("index_u.aspx");
         }

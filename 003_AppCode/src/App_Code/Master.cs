@@ -8,9 +8,9 @@ namespace myCode
         {
             if (!IsPostBack)
             {
-                if (C.GetCookie("isAdmin") != "" )
+                if (C.GetSession("isAdmin") != "" )
                 {
-                    C.echo(C.GetCookie("isAdmin") + " 已经登录!");
+                    C.echo(C.GetSession("isAdmin") + " 已经登录!");
                     return;
                 }
             }
@@ -25,9 +25,9 @@ namespace myCode
         {
             if (!IsPostBack)
             {
-                if (C.GetCookie("isAdmin") != "")
+                if (C.GetSession("isAdmin") != "")
                 {
-                    C.echo(C.GetCookie("isAdmin") + " 已经登录!");
+                    C.echo(C.GetSession("isAdmin") + " 已经登录!");
                     return;
                 }
             }

@@ -42,7 +42,7 @@ namespace myCode {
                     strID = "";
                 }
                 this.ViewState["ID"] = strID;
-                TextBox4.Text = C.GetCookie("isAdmin");
+                TextBox4.Text = C.GetSession("isAdmin");
                 TextBox4.ReadOnly = true;
                 getValue();
             }
