@@ -60,6 +60,9 @@ namespace myCode
 					this.DataGrid1.CurrentPageIndex--;
 					this.BindGrid();
 				}
+				else {
+					throw;
+				}
 			}
 		}
 
@@ -100,6 +103,9 @@ namespace myCode
 				if ((this.DataGrid1.CurrentPageIndex > 0)) {
 					this.DataGrid1.CurrentPageIndex--;
 					this.BindGrid();
+				}
+				else {
+					throw;
 				}
 			}
 		}

@@ -57,6 +57,7 @@ namespace myCode
             string strSort, strSortold;
             strSort = (string)ViewState["strSort"];
             strSortold = (string)ViewState["strSortold"];
+            myView.Sort = ViewState["strSortNow"] + "";
             if (strSort + "" != "")
             {
                 if (strSort != strSortold)
@@ -71,6 +72,7 @@ namespace myCode
                 }
                 ViewState["strSort"] = "";
             }
+            ViewState["strSortNow"] = myView.Sort;
             DataGrid1.DataSource = myView;
             DataGrid1.DataBind();
             pagela.Text = "页次:<font color=#ff3333>" + thisPage + "/" + DataGrid1.PageCount +
@@ -160,6 +162,10 @@ namespace myCode
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
                 }
+                else
+                {
+                    throw;
+                }
             }
         }
         protected void cmdSelectAll_Click(object sender, EventArgs e)
@@ -210,6 +216,10 @@ namespace myCode
                 {
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
+                }
+                else
+                {
+                    throw;
                 }
             }
         }

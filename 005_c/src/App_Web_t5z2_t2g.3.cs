@@ -65,6 +65,7 @@ namespace myCode {
             System.Data.DataView dv = new System.Data.DataView(dt);
             string sort = System.Convert.ToString(this.ViewState["strSort"]);
             string sortold = System.Convert.ToString(this.ViewState["strSortold"]);
+            dv.Sort = this.ViewState["strSortNow"] + "";
             if (string.Concat(sort, "") != "") {
                 if ((sort != sortold)) {
                     dv.Sort = (sort + " asc");
@@ -76,6 +77,7 @@ namespace myCode {
                 }
                 this.ViewState["strSort"] = "";
             }
+            this.ViewState["strSortNow"] = dv.Sort;
             this.DataGrid1.DataSource = dv;
             this.DataGrid1.DataBind();
             this.pagela.Text = (("页次:<font color=#ff3333>" + Mypage) 
@@ -151,6 +153,9 @@ namespace myCode {
                     this.DataGrid1.CurrentPageIndex = (this.DataGrid1.CurrentPageIndex - 1);
                     this.BindGrid();
                 }
+                else {
+                    throw;
+                }
             }
         }
         
@@ -189,6 +194,9 @@ namespace myCode {
                 if ((this.DataGrid1.CurrentPageIndex > 0)) {
                     this.DataGrid1.CurrentPageIndex = (this.DataGrid1.CurrentPageIndex - 1);
                     this.BindGrid();
+                }
+                else {
+                    throw;
                 }
             }
         }

@@ -46,8 +46,6 @@ namespace myCode
             string cmdstr = "select * from W_LXDMTB where  ([功能分区]= @status) order by ID ";
             int DataGridCount;
             int pageCount;
-            //设置每页显示的列数（默认从第一页开始）
-            DataGrid1.CurrentPageIndex = 0;
             //将查询的结果集放入dataset1
             SqlDataAdapter a=new SqlDataAdapter(cmdstr, myPublicMethord.ConnectString);
             a.SelectCommand.Parameters.AddRange(parm1);
@@ -55,6 +53,12 @@ namespace myCode
             DataSet ds = new DataSet();
             //执行查询
              a.Fill(ds);
+            ViewState["tabCount"] = ds.Tables[0].Rows.Count;
+            //当前页超出总页数时从第一页开始
+            if (DataGrid1.CurrentPageIndex * DataGrid1.PageSize >= ds.Tables[0].Rows.Count)
+            {
+                DataGrid1.CurrentPageIndex = 0;
+            }
             DataView dv = new DataView();
             dv = ds.Tables[0].DefaultView;
 
@@ -135,7 +139,6 @@ namespace myCode
                     }
                     break;
             }
-            DataGrid1.CurrentPageIndex = currentpageindex;
             int pageCount;
             //计算总页数
             if ((ViewState["tabCount"] as int? ?? 0) % DataGrid1.PageSize == 0)
@@ -146,6 +149,9 @@ namespace myCode
             {
                 pageCount = (ViewState["tabCount"] as int? ?? 0) / DataGrid1.PageSize + 1;
             }
+            //不超出第一页和最后一页
+            currentpageindex = Math.Max(0, Math.Min(currentpageindex, pageCount - 1));
+            DataGrid1.CurrentPageIndex = currentpageindex;
             pagela.Text = "第" + (currentpageindex + 1) + "页" + "/" + "共" + pageCount + "页";
             PageBand();
         }

@@ -115,7 +115,8 @@ namespace myCode
                     string sql1 = "update [车辆档案] set 检测时间=#" + jcTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#   WHERE ID=" + editId;
                     C.db.EditTb(sql1);
                 }
-                if (C.db.UpdateTb(Rw1, Tb1, "ID", this.ViewState["ID"]))
+                Tb1.Rows.Add(Rw1);
+                if (C.db.InsertTb(Tb1))
                     Response.Write("<script language='javascript'> alert('修改成功！');window.location.href='" + HttpUtility.JavaScriptStringEncode(Request.UrlReferrer + "") + "';</script>");
                 else
                     Response.Write("<script language='javascript'> alert('操作失败！');history.back()</script>");

@@ -173,7 +173,7 @@ public sealed class Browser
 public static class ListPage
 {
     // Exercises a list page on 21 new rows whose column holds prefix-01 .. prefix-21: the delete confirms,
-    // search, paging, page size, sort both ways, delete, select all, invert, batch delete and 返回.
+    // search, paging, page size, sort both ways kept over a change of page size, delete, select all, invert, batch delete and 返回.
     // where: the rows the page lists when no search is set.
     public static void Check(SiteFixture site, string page, string table, string column, string where = "1=1", string extraColumns = "", string extraValues = "")
     {
@@ -205,6 +205,9 @@ public static class ListPage
         Assert.True(b.Page.IndexOf($"{prefix}-01") < b.Page.IndexOf($"{prefix}-21"));
         b.Click(page, b.SortTarget(column));
         Assert.True(b.Page.IndexOf($"{prefix}-21") < b.Page.IndexOf($"{prefix}-01"));
+        b.Click(page, "pageDropDownListPer", ("pageDropDownListPer", "20"));
+        Assert.Contains($"{prefix}-21", b.Page);
+        Assert.DoesNotContain($"{prefix}-01", b.Page);
 
         b.Click(page, b.DeleteTarget($"{prefix}-05"));
         Assert.Equal("0", site.Sql($"select count(*) from [{table}] where [{column}]='{prefix}-05'"));

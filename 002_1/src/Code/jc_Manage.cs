@@ -64,6 +64,7 @@ namespace myCode
             string strSort, strSortold;
             strSort = (string)ViewState["strSort"];
             strSortold = (string)ViewState["strSortold"];
+            myView.Sort = ViewState["strSortNow"] + "";
             if (strSort + "" != "")
             {
                 if (strSort != strSortold)
@@ -78,6 +79,7 @@ namespace myCode
                 }
                 ViewState["strSort"] = "";
             }
+            ViewState["strSortNow"] = myView.Sort;
             DataGrid1.DataSource = myView;
             DataGrid1.DataBind();
             pagela.Text = "页次:<font color=#ff3333>" + thisPage + "/" + DataGrid1.PageCount +

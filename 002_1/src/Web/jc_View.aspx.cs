@@ -19,6 +19,7 @@ namespace myCode
             {
                 string sql = "select * from cx_result where id='" + (Id ?? "").Replace("'", "''") + "'";
                 DataSet ds = objCheck.getRecordSet(sql);
+                if (ds.Tables[0].Rows.Count == 0) return;
                 Label2.Text = "<a href='" + HttpUtility.HtmlAttributeEncode("q_View.aspx?Num=" + HttpUtility.UrlEncode(ds.Tables[0].Rows[0]["thisnum"].ToString())) + "'>" + HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["VehicleID"].ToString()) + "</a>";
                 Label3.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["distance"].ToString()) + "公里";
                 Label4.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["author"].ToString());

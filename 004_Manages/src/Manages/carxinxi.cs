@@ -37,6 +37,7 @@ namespace myCode
             //排序
             string strSort = (string)ViewState["strSort"];
             string strSortold = (string)ViewState["strSortold"];
+            dv.Sort = ViewState["strSortNow"] + "";
             if (strSort + "" != "")
             {
                 if (strSort != strSortold)
@@ -51,6 +52,7 @@ namespace myCode
                 }
                 ViewState["strSort"] = "";
             }
+            ViewState["strSortNow"] = dv.Sort;
             DataGrid1.DataSource = dv;
             DataGrid1.DataBind();
             pagela.Text = "页次:<font color=#ff3333>" + strpage + "/" + DataGrid1.PageCount + "</font> 总数:<font color=#ff3333>" + dv.Count + "</font> ";
@@ -135,6 +137,10 @@ namespace myCode
 					DataGrid1.CurrentPageIndex -= 1;
 					BindGrid();
 				}
+				else
+				{
+					throw;
+				}
 			}
 		}
 		protected void cmdSelectAll_Click(object sender, System.EventArgs e)
@@ -177,6 +183,10 @@ namespace myCode
 				{
 					DataGrid1.CurrentPageIndex -= 1;
 					BindGrid();
+				}
+				else
+				{
+					throw;
 				}
 			}
 		}

@@ -39,32 +39,30 @@ namespace myCode
                     dst = iniClass.LoadData(connstr);
                 }
 
-                for (int j = 0; j < dst.Tables[0].Rows.Count; j++)
+                for (int j = 0; j < dst.Tables[0].Columns.Count; j++)
                 {
-                    dplField.Items.Add(dst.Tables[0].Rows[j]["车辆类型"].ToString());
+                    dplField.Items.Add(dst.Tables[0].Columns[j].ColumnName);
                 }
 
+                if (Session["PageSize"] != null)
+                {
+                    DataGrid1.PageSize = (int)Session["PageSize"];
+                }
                 DataGrid1.DataSource = dst;
                 Session["dst_xtgl_yhgl"] = dst;
                 DataGrid1.DataBind();
 
                 //变量s获取dataGrid中有多少个数据项
                 int i_curindex, i, s;
-                s = DataGrid1.Items.Count;
-                for (i = 0; i < s; i++)
-                {
-                    if (i % 2 == 0)//改变特定行的背景颜色
-                    {
-                        DataGrid1.Items[i].Style.Add("background-color", "#ecf2ea");
-                    }
-                }
 
                 //翻页处理
                 if (Request.QueryString["page"] != null)
                 {
-                    i_curindex = Int32.Parse(Request.QueryString["page"]);
+                    Int32.TryParse(Request.QueryString["page"], out i_curindex);
+                    i_curindex = Math.Max(0, Math.Min(i_curindex, DataGrid1.PageCount - 1));
                     pagela.Text = "页码 " + (i_curindex + 1).ToString() + "/" + DataGrid1.PageCount.ToString() + "页";
                     DataGrid1.CurrentPageIndex = i_curindex;
+                    DataGrid1.DataBind();
                     for (i = 0; i < DataGrid1.PageCount; i++)
                     {
                         pageDropDownList1.Items.Add(Convert.ToString(i + 1));
@@ -80,6 +78,15 @@ namespace myCode
                     }
                     pageDropDownList1.SelectedIndex = 0;
                     i_curindex = 0;
+                }
+
+                s = DataGrid1.Items.Count;
+                for (i = 0; i < s; i++)
+                {
+                    if (i % 2 == 0)//改变特定行的背景颜色
+                    {
+                        DataGrid1.Items[i].Style.Add("background-color", "#ecf2ea");
+                    }
                 }
 
                 //设置翻页链接是否可用
@@ -199,7 +206,7 @@ namespace myCode
         #region 设置每页记录数
         protected void pageDropDownListPer_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataGrid1.PageSize = Int32.Parse(pageDropDownListPer.SelectedValue);
+            Session["PageSize"] = DataGrid1.PageSize = Int32.Parse(pageDropDownListPer.SelectedValue);
             Response.Redirect("cllx_Manage.aspx?page=" + (pageDropDownList1.SelectedIndex));
         }
         #endregion
@@ -378,7 +385,7 @@ namespace myCode
             string connstr = null;
 
             //确定当前的sortExpression为升序还是降序
-            if (ViewState["SortDirection"].ToString() == "DESC")
+            if (ViewState["SortDirection"] + "" == "DESC")
             {
                 ViewState["SortDirection"] = "ASC";
             }
@@ -407,13 +414,7 @@ namespace myCode
 
             dst = iniClass.LoadData(connstr);
 
-            if (Session["dst_xtgl_yhgl"] != null)
-            {
-                if (ViewState["SortDirection"].ToString() == "DESC")
-                {
-                    Session["dst_xtgl_yhgl"] = dst;
-                }
-            }
+            Session["dst_xtgl_yhgl"] = dst;
 
             DataGrid1.DataSource = dst;
 
@@ -467,6 +468,7 @@ namespace myCode
                     break;
                 default:
                     Response.Write("<script language='javascript'>alert('你已经删除了" + nResult.ToString() + "条数据！');window.location='cllx_manage.aspx';</script>");
+                    Session["dst_xtgl_yhgl"] = null;
                     break;
             }
 
@@ -484,25 +486,21 @@ namespace myCode
                 dst = iniClass.LoadData(connstr);
             }
             DataGrid1.DataSource = dst;
+            DataGrid1.CurrentPageIndex = 0;
             DataGrid1.DataBind();
 
             int i;
             int s;
-            s = DataGrid1.Items.Count;
-            for (i = 0; i < s; i++)
-            {
-                if (i % 2 == 0)//改变特定行的背景颜色
-                {
-                    DataGrid1.Items[i].Style.Add("background-color", "#ecf2ea");
-                }
-            }
 
             //翻页
+            pageDropDownList1.Items.Clear();
             if (Request.QueryString["page"] != null)
             {
-                i_curindex = Int32.Parse(Request.QueryString["page"]);
+                Int32.TryParse(Request.QueryString["page"], out i_curindex);
+                i_curindex = Math.Max(0, Math.Min(i_curindex, DataGrid1.PageCount - 1));
                 pagela.Text = "页码 " + (i_curindex + 1).ToString() + "/" + DataGrid1.PageCount.ToString() + "页";
                 DataGrid1.CurrentPageIndex = i_curindex;
+                DataGrid1.DataBind();
                 for (i = 0; i < DataGrid1.PageCount; i++)
                 {
                     pageDropDownList1.Items.Add(Convert.ToString(i + 1));
@@ -518,6 +516,15 @@ namespace myCode
                 }
                 pageDropDownList1.SelectedIndex = 0;
                 i_curindex = 0;
+            }
+
+            s = DataGrid1.Items.Count;
+            for (i = 0; i < s; i++)
+            {
+                if (i % 2 == 0)//改变特定行的背景颜色
+                {
+                    DataGrid1.Items[i].Style.Add("background-color", "#ecf2ea");
+                }
             }
 
             //设置翻页链接是否可用

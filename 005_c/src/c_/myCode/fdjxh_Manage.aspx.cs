@@ -42,6 +42,7 @@ namespace myCode
             DataView dv = new DataView(dt);
             string strSort = System.Convert.ToString(ViewState["strSort"]);
             string strSortold = System.Convert.ToString(ViewState["strSortold"]);
+            dv.Sort = ViewState["strSortNow"] + "";
             if (strSort + "" != "")
             {
                 if (strSort != strSortold)
@@ -56,6 +57,7 @@ namespace myCode
                 }
                 ViewState["strSort"] = "";
             }
+            ViewState["strSortNow"] = dv.Sort;
 
             DataGrid1.DataSource = dv;
             DataGrid1.DataBind();
@@ -155,6 +157,10 @@ namespace myCode
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
                 }
+                else
+                {
+                    throw;
+                }
             }
         }
 
@@ -198,6 +204,10 @@ namespace myCode
                 {
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
+                }
+                else
+                {
+                    throw;
                 }
             }
         }

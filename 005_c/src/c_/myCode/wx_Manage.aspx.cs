@@ -48,6 +48,7 @@ namespace myCode
             DataView dv = new DataView(dt);
             string strSort = System.Convert.ToString(ViewState["strSort"]);
             string strSortold = System.Convert.ToString(ViewState["strSortold"]);
+            dv.Sort = ViewState["strSortNow"] + "";
             if (strSort + "" != "")
             {
                 if (strSort != strSortold)
@@ -62,6 +63,7 @@ namespace myCode
                 }
                 ViewState["strSort"] = "";
             }
+            ViewState["strSortNow"] = dv.Sort;
 
             DataGrid1.DataSource = dv;
             DataGrid1.DataBind();
@@ -161,6 +163,10 @@ namespace myCode
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
                 }
+                else
+                {
+                    throw;
+                }
             }
         }
 
@@ -204,6 +210,10 @@ namespace myCode
                 {
                     DataGrid1.CurrentPageIndex -= 1;
                     BindGrid();
+                }
+                else
+                {
+                    throw;
                 }
             }
         }

@@ -83,6 +83,7 @@ namespace myCode {
             mystrsort = ((string)(this.ViewState["strSort"]));
             string mystrsortold;
             mystrsortold = ((string)(this.ViewState["strSortold"]));
+            dvPages.Sort = this.ViewState["strSortNow"] + "";
             if ((mystrsort + "") != "") {
                 if ((mystrsort != mystrsortold)) {
                     dvPages.Sort = (mystrsort + " asc");
@@ -94,6 +95,7 @@ namespace myCode {
                 }
                 this.ViewState["strSort"] = "";
             }
+            this.ViewState["strSortNow"] = dvPages.Sort;
             DataGrid1.DataSource = dvPages;
             DataGrid1.DataBind();
             this.pagela.Text = ((("页次:<font color=#ff3333>" + thisPage) 
@@ -175,6 +177,9 @@ namespace myCode {
                     DataGrid1.CurrentPageIndex = (DataGrid1.CurrentPageIndex - 1);
                     BindGrid();
                 }
+                else {
+                    throw;
+                }
             }
         }
         
@@ -214,6 +219,9 @@ namespace myCode {
                 if ((DataGrid1.CurrentPageIndex > 0)) {
                     DataGrid1.CurrentPageIndex = (DataGrid1.CurrentPageIndex - 1);
                     BindGrid();
+                }
+                else {
+                    throw;
                 }
             }
         }
