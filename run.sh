@@ -38,7 +38,7 @@ fi
 if [ "${FRESH_DB:-}" = 1 ]; then
     sql -e 'drop database if exists [车辆管理]'
 fi
-if ! sql -e 'use [车辆管理]' 2>/dev/null; then
+if ! sql 车辆管理 -e 'select 1' >/dev/null 2>&1; then
     sql -e 'create database [车辆管理] character set utf8mb4'
     sql 车辆管理 <site/App_Data/schema.sql
 fi
@@ -60,6 +60,10 @@ http {
     server {
         listen 127.0.0.1:$PORT;
         root $ROOT/site;
+        # App_Data (database files, backups) is not served, as under IIS
+        location ~* ^/App_Data/ {
+            return 404;
+        }
         location / {
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";

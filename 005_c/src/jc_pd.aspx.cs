@@ -64,8 +64,8 @@ namespace myCode
         {
             if ((string)ViewState["ID"] + "" != "")
             {
-                string sql = "select * from [v检测] where ID=" + (string)ViewState["ID"];
-                DataTable dt = C.db.GetTb(sql);
+                string sql = "select * from [v检测] where ID=@p0";
+                DataTable dt = C.db.GetTb(sql, (string)ViewState["ID"]);
                 if (dt.Rows.Count > 0)
                 {
                     DataRow dr = dt.Rows[0];
@@ -125,25 +125,25 @@ namespace myCode
             string tempValue = (TextBox12.Text + "").Replace("'", "''");
             string tempValue2 = "请填写评定 -------------不合格原因\\r\\n";
 
-            if (C.Cint(jdy1) < C.Cint(TextBox1.Text))
+            if (C.Cdbl(jdy1) < C.Cdbl(TextBox1.Text))
             {
                 tempValue2 += "怠速CO超标\\r\\n";
             }
 
-            if (C.Cint(jdy2) < C.Cint(TextBox8.Text))
+            if (C.Cdbl(jdy2) < C.Cdbl(TextBox8.Text))
             {
                 tempValue2 += "怠速HC超标\\r\\n";
             }
 
-            if (C.Cint(jdy3) < C.Cint(TextBox9.Text))
+            if (C.Cdbl(jdy3) < C.Cdbl(TextBox9.Text))
             {
                 tempValue2 += "高怠速CO超标\\r\\n";
             }
-            if (C.Cint(jdy4) < C.Cint(TextBox10.Text))
+            if (C.Cdbl(jdy4) < C.Cdbl(TextBox10.Text))
             {
                 tempValue2 += "高怠速HC超标\\r\\n";
             }
-            if (C.Cint(jdy5) > C.Cint(TextBox11.Text))
+            if (C.Cdbl(jdy5) > C.Cdbl(TextBox11.Text))
             {
                 tempValue2 += "灯光强度过低\\r\\n";
             }

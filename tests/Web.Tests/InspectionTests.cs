@@ -87,6 +87,12 @@ public class InspectionTests(SiteFixture site)
         Assert.Equal("新建", site.Sql($"select 状态 from 检测 where ID={id}"));
         b.Post("jc_pd.aspx?ID=" + id, ("TextBox12", "尾气超标, 需修理"), ("Button2", "评定"));
         Assert.Equal("不合格\t尾气超标, 需修理", site.Sql($"select 状态, 评定结论 from 检测 where ID={id}"));
+
+        // readings are compared with their decimals
+        id = NewInspection(site, "轿车");
+        b.Get("jc_pd.aspx?ID=" + id);
+        b.Post("jc_pd.aspx?ID=" + id, ("TextBox1", "4.4"), ("TextBox8", "800"), ("TextBox9", "3"), ("TextBox10", "500.5"), ("TextBox11", "12000"), ("Button2", "评定"));
+        Assert.Equal([@"请填写评定 -------------不合格原因\r\n怠速CO超标\r\n高怠速HC超标\r\n"], b.Alerts);
     }
 
     [Fact]
@@ -97,6 +103,8 @@ public class InspectionTests(SiteFixture site)
         b.Get("jc_pd.aspx?ID=" + id);
         b.Post("jc_pd.aspx?ID=" + id, ("TextBox1", "3"), ("TextBox8", "八百"), ("Button2", "评定"));
         Assert.Equal(["怠速HC 必须填写数字!"], b.Alerts);
+        b.Get("jc_pd.aspx?ID=abc");
+        Assert.DoesNotContain("怠速CO 4 ", b.Text);
     }
 
     [Fact]

@@ -34,7 +34,7 @@ namespace myCode {
         
         protected void Button1_Click(object sender, System.EventArgs e) {
             string sFileDir;
-            sFileDir = Server.MapPath("~\\");
+            sFileDir = Server.MapPath("~/App_Data/");
             string dbName;
             dbName = "车辆管理";
             string strSql;
@@ -71,12 +71,12 @@ namespace myCode {
             strSql = (
                         strSql + (
                         "restore database " + (dbName + (" from disk=\'" + (sFileDir + "\\Data_.bak\' \n")))));
+            System.Data.SqlClient.SqlConnection myConnection = null;
             try {
                 this.FileUpload1.PostedFile.SaveAs((sFileDir + "\\\\Data_.bak"));
                 string strConn;
                 strConn = System.Configuration.ConfigurationSettings.AppSettings["DataString"];
                 strConn = strConn.Replace(("database=" + (dbName + ";")), "database=master;");
-                System.Data.SqlClient.SqlConnection myConnection;
                 myConnection = new System.Data.SqlClient.SqlConnection(strConn);
                 if ((myConnection.State == ConnectionState.Closed)) {
                     myConnection.Open();
@@ -89,6 +89,9 @@ namespace myCode {
                 C.msg("还原成功!");
             }
             catch {
+                if ((myConnection != null)) {
+                    myConnection.Close();
+                }
                 C.msg("请输入正确的还原文件");
                 return;
             }
