@@ -125,17 +125,6 @@ namespace myCode
             echo("<script>if(window.opener)window.opener.location.href=window.opener.location.href;window.close();</script>");
         }
 
-        public static void SetCookie(string name, string value)
-        {
-            HttpContext.Current.Response.Cookies.Set(new HttpCookie(name, HttpUtility.UrlEncode(value)));
-        }
-
-        public static string GetCookie(string name)
-        {
-            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
-            return cookie == null ? "" : HttpUtility.UrlDecode(cookie.Value);
-        }
-
         public static void SetSession(string name, string value)
         {
             HttpContext.Current.Session[name] = value;
