@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="App_Web_t5z2_t2g.3.cs" Inherits="myCode.ljgh_Manage" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ljgh_Manage.aspx.cs" Inherits="myCode.ljgh_Manage" %>
 <%@ Register Src="_head.ascx" TagName="_head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">

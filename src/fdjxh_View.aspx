@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fdjxh_view.aspx_2.cs" Inherits="myCode.fdjxh_View" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fdjxh_View.aspx.cs" Inherits="myCode.fdjxh_View" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
 
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="cl_Manage.aspx.cs" inherits="myCode.cl_Manage"  enableEventValidation="false" ValidateRequest="false"  Culture="zh-CN" UICulture="auto"%>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="carxinxi.cs" inherits="myCode.cl_Manage"  enableEventValidation="false" ValidateRequest="false"  Culture="zh-CN" UICulture="auto"%>
 <%@ Register Src="_head.ascx" TagName="_head" TagPrefix="uc1" %>
 <%@ Register Src="_bottom.ascx" TagName="_bottom" TagPrefix="uc5" %>
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,8 +1,8 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="app_web_wfpibi9r.1.cs" Inherits="myCode.jc_Edit" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fdjxh_Edit.aspx.cs" Inherits="myCode.fdjxh_Edit" %><%@ Register src="_head.ascx" tagname="_head" tagprefix="uc1" %>
 
 <%@ Register src="_bottom.ascx" tagname="_bottom" tagprefix="uc2" %>
 <html xmlns="http://www.w3.org/1999/xhtml">
-<head runat="server"><title>检测维护</title>
+<head runat="server"><title>发动机型号维护</title>
  <script src="js/calendar.js"></script> 
       <link href="Css/style.css" rel="stylesheet" type="text/css" /><link href="style.css" rel="stylesheet" type="text/css" /></head>
 <body>
@@ -12,24 +12,8 @@
   <table width="100%" border="0" cellpadding="2" cellspacing="1"  class="tableskin">
       
 <tr>
-	<td bgcolor="#FAFAFA">车牌号</td>		
+	<td bgcolor="#FAFAFA">发动机型号</td>		
 	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox2" runat="server"></asp:TextBox><font color=#FF0000>*</font>  </td>		
- </tr>
- 
-<tr>
-	<td bgcolor="#FAFAFA">行驶里程</td>		
-	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox3" runat="server"></asp:TextBox><font color=#FF0000>*</font>  </td>		
- </tr>
- 
-<tr>
-	<td bgcolor="#FAFAFA">检测人员</td>		
-	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox4" runat="server"></asp:TextBox><font color=#FF0000>*</font>  </td>		
- </tr>
- 
-<tr>
-	<td bgcolor="#FAFAFA">检测时间</td>		
-	<td bgcolor="#FAFAFA"><asp:TextBox ID="TextBox7" runat="server" Width="135px" 
-              onclick="setday(this)"></asp:TextBox><font color=#FF0000>*</font>  </td>		
  </tr>
  
 	<tr>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Manages/carxinxi.cs" Inherits="myCode.cl_Manage" Strict="True" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../carxinxi.cs" Inherits="myCode.cl_Manage" Strict="True" EnableEventValidation="false" %>
 <%@ Register TagPrefix="uc" TagName="head" Src="_head.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="_bottom.ascx" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
