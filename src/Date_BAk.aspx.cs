@@ -25,12 +25,12 @@ namespace myCode {
         }
         
         protected void Button1_Click(object sender, System.EventArgs e) {
-            string newname;
-            newname = Server.MapPath("~/App_Data/");
+            string sFileDir;
+            sFileDir = Server.MapPath("~/App_Data/");
             string dbName = "车辆管理";
-            C.db.ExeSql(("backup database " + dbName) + (" to disk=\'" + (newname + "Data.bak\'")));
+            C.db.ExeSql(("backup database " + dbName) + (" to disk=\'" + (sFileDir + "Data.bak\'")));
             HttpContext.Current.Response.AddHeader("Content-Disposition", "attachment; filename=Data.bak");
-            HttpContext.Current.Response.TransmitFile(newname + "Data.bak");
+            HttpContext.Current.Response.TransmitFile(sFileDir + "Data.bak");
         }
         
         protected System.Web.Profile.DefaultProfile Profile {

@@ -67,10 +67,10 @@ namespace myCode
 			
 			DrawPie1();
 
-			tttt();
+			BindTypeTable();
 		}
 
-		private void tttt()
+		private void BindTypeTable()
 		{
 			Label1.Text="";
 			DB db1=new DB();
@@ -82,10 +82,10 @@ namespace myCode
 			foreach(DataRow dr1 in db1.GetDs("select * from 车辆类型").Tables[0].Rows)
 			{
 					
-					string customerName=dr1["车辆类型"].ToString();
+					string typeName=dr1["车辆类型"].ToString();
 				
 
-                    string ss = "Select count(1) from v检测 where 车辆类型='" + customerName.Replace("'", "''") + "' ";
+                    string ss = "Select count(1) from v检测 where 车辆类型='" + typeName.Replace("'", "''") + "' ";
 
                     if (((string)ViewState["Where"]) + "" != "")
                     {
@@ -102,10 +102,10 @@ namespace myCode
 			foreach(DataRow dr1 in db1.GetDs("select * from 车辆类型").Tables[0].Rows)
 			{
 					
-					string customerName=dr1["车辆类型"].ToString();
+					string typeName=dr1["车辆类型"].ToString();
 				
 
-                    string ss = "Select count(1) from v检测 where 车辆类型='" + customerName.Replace("'", "''") + "' and 状态='合格' ";
+                    string ss = "Select count(1) from v检测 where 车辆类型='" + typeName.Replace("'", "''") + "' and 状态='合格' ";
 
                     if (((string)ViewState["Where"]) + "" != "")
                     {
@@ -134,21 +134,21 @@ namespace myCode
 			foreach(DataRow dr1 in db1.GetDs("select * from 车辆类型").Tables[0].Rows)
 			{
 					
-					string name1=dr1["车辆类型"].ToString();
+					string typeName=dr1["车辆类型"].ToString();
 
-					string num1=listAll[i];
+					string countAll=listAll[i];
 
-					string num2=listTrue[i];
+					string countTrue=listTrue[i];
 				
 					Label1.Text=Label1.Text+" <tr>"+
-						"   <td>"+name1+"</td>"+
-						"    <td>"+num1+"</td>"+
-						" <td>"+num2+"</td>"+
+						"   <td>"+typeName+"</td>"+
+						"    <td>"+countAll+"</td>"+
+						" <td>"+countTrue+"</td>"+
 						"<td>";
 					
-					if(num1=="0"){num1="1";}
+					if(countAll=="0"){countAll="1";}
 
-					Label1.Text+=(C.Cint(num2)*100/C.Cint(num1))+"%"+"</td></tr>";
+					Label1.Text+=(C.Cint(countTrue)*100/C.Cint(countAll))+"%"+"</td></tr>";
 
 					i=i+1;
 			}
@@ -165,11 +165,11 @@ namespace myCode
 				DataTable dtable = db2.GetDs("select * from 车辆类型").Tables[0];
 				foreach(DataRow dr1 in dtable.Rows)
 				{
-					string customerName=dr1["车辆类型"].ToString();
+					string typeName=dr1["车辆类型"].ToString();
                     AnalyticsGraph1.NameList.Add(dr1["车辆类型"].ToString());
 
 
-                    string ss = "Select count(1) from v检测 where 车辆类型='" + customerName.Replace("'", "''") + "' ";
+                    string ss = "Select count(1) from v检测 where 车辆类型='" + typeName.Replace("'", "''") + "' ";
 
                     if (((string)ViewState["Where"]) + "" != "")
                     {
@@ -179,7 +179,7 @@ namespace myCode
                     AnalyticsGraph1.ScaleData.Add(C.Cint(C.db.LookUp(ss)));
 
 					Label1.Text=Label1.Text+"车辆类型"+" :"+
-						customerName+" ";
+						typeName+" ";
 				}
 				
 		}
@@ -194,11 +194,11 @@ namespace myCode
 				DataTable dtable = db2.GetDs("select * from 车辆类型").Tables[0];
 				foreach(DataRow dr1 in dtable.Rows)
 				{
-					string customerName=dr1["车辆类型"].ToString();
+					string typeName=dr1["车辆类型"].ToString();
                     AnalyticsGraph2.NameList.Add(dr1["车辆类型"].ToString());
 
 
-                    string ss = "Select count(1) from v检测 where 车辆类型='" + customerName.Replace("'", "''") + "' and 状态='合格' ";
+                    string ss = "Select count(1) from v检测 where 车辆类型='" + typeName.Replace("'", "''") + "' and 状态='合格' ";
 
                     if (((string)ViewState["Where"]) + "" != "")
                     {

@@ -75,10 +75,10 @@ namespace myCode {
             if ((((string)(this.ViewState["Where"])) + "") != "") {
                 strSql = (strSql + ((string)(this.ViewState["Where"])));
             }
-            System.Data.DataTable CztbPages;
-            CztbPages = C.db.GetDs(strSql).Tables[0];
+            System.Data.DataTable dtPages;
+            dtPages = C.db.GetDs(strSql).Tables[0];
             System.Data.DataView dvPages;
-            dvPages = new System.Data.DataView(CztbPages);
+            dvPages = new System.Data.DataView(dtPages);
             string mystrsort;
             mystrsort = ((string)(this.ViewState["strSort"]));
             string mystrsortold;

@@ -47,10 +47,10 @@ namespace myCode
 
 		protected void DataGrid1_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			string info;
-			info = this.DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
+			string id;
+			id = this.DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
 			string SqlString;
-			SqlString = ("delete from 检测 where ID=" + info);
+			SqlString = ("delete from 检测 where ID=" + id);
 			C.db.ExeSql(SqlString);
 			try {
 				this.BindGrid();

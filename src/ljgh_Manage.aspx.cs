@@ -148,7 +148,7 @@ namespace myCode {
             try {
                 this.BindGrid();
             }
-            catch (System.Exception ERRc3) {
+            catch {
                 if ((this.DataGrid1.CurrentPageIndex > 0)) {
                     this.DataGrid1.CurrentPageIndex = (this.DataGrid1.CurrentPageIndex - 1);
                     this.BindGrid();
@@ -161,36 +161,36 @@ namespace myCode {
         
         protected void cmdSelectAll_Click(object sender, System.EventArgs e) {
             foreach (System.Web.UI.WebControls.DataGridItem itemX in this.DataGrid1.Items) {
-                System.Web.UI.WebControls.CheckBox ymx;
-                ymx = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
-                ymx.Checked = true;
+                System.Web.UI.WebControls.CheckBox chk;
+                chk = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
+                chk.Checked = true;
             }
         }
         
         protected void cmdSelectAll1_Click(object sender, System.EventArgs e) {
             foreach (System.Web.UI.WebControls.DataGridItem itemX in this.DataGrid1.Items) {
-                System.Web.UI.WebControls.CheckBox ymx;
-                ymx = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
-                ymx.Checked = (ymx.Checked != true);
+                System.Web.UI.WebControls.CheckBox chk;
+                chk = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
+                chk.Checked = (chk.Checked != true);
             }
         }
         
         protected void cmdDelALL_Click(object sender, System.EventArgs e) {
             this.cmdDelALL.Attributes.Add("OnClick", "return confirm(\'是否批量删除已选择的数据？\')");
             foreach (System.Web.UI.WebControls.DataGridItem itemX in this.DataGrid1.Items) {
-                System.Web.UI.WebControls.CheckBox ymx;
-                ymx = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
-                if (ymx.Checked) {
-                    string temp;
-                    temp = itemX.Cells[1].Text;
-                    string DELsql = ("Delete from  零件更换 where  ID=" + temp);
+                System.Web.UI.WebControls.CheckBox chk;
+                chk = ((System.Web.UI.WebControls.CheckBox)(itemX.FindControl("chkExport")));
+                if (chk.Checked) {
+                    string strDelId;
+                    strDelId = itemX.Cells[1].Text;
+                    string DELsql = ("Delete from  零件更换 where  ID=" + strDelId);
                     C.db.ExeSql(DELsql);
                 }
             }
             try {
                 this.BindGrid();
             }
-            catch (System.Exception ERRc4) {
+            catch {
                 if ((this.DataGrid1.CurrentPageIndex > 0)) {
                     this.DataGrid1.CurrentPageIndex = (this.DataGrid1.CurrentPageIndex - 1);
                     this.BindGrid();
