@@ -29,7 +29,7 @@ namespace myCode
 		{
 			DataGrid1.DataKeyField="ID";
 			DataGrid1.PageSize=Convert.ToInt32(this.pageDropDownListPer.Text);
-			string thisPage=Convert.ToString(Convert.ToInt32(this.DataGrid1.CurrentPageIndex)+1);
+			string thisPage=Convert.ToString(this.DataGrid1.CurrentPageIndex+1);
 			this.ViewState["thisPage"]=thisPage;
 			
 			string s="Select * from v检测 where 1=1 ";
@@ -56,7 +56,7 @@ namespace myCode
 			
 			pageDropDownList1.Items.Clear();
 			//为dropdowlist1选择添加页数索引
-			for(int I=1;I<=Convert.ToInt32(this.DataGrid1.PageCount);I++)
+			for(int I=1;I<=this.DataGrid1.PageCount;I++)
 			{
 				pageDropDownList1.Items.Add(I.ToString()+"页");
 			}
@@ -216,7 +216,7 @@ namespace myCode
 		/// </summary>
 		public void Pager(object sender, EventArgs e)
 		{
-			string op_Pager = ((LinkButton)sender).CommandArgument.ToString();
+			string op_Pager = ((LinkButton)sender).CommandArgument;
 			switch (op_Pager)
 			{
 				case "next" :
@@ -243,14 +243,14 @@ namespace myCode
 		/// </summary>
 		protected void DropDownList1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int sindex = Convert.ToInt32(this.pageDropDownList1.SelectedValue.ToString().Replace("页",""));
+			int sindex = Convert.ToInt32(this.pageDropDownList1.SelectedValue.Replace("页",""));
 			this.DataGrid1.CurrentPageIndex = sindex-1;
 			this.BindGrid();
 		}
 
 		protected void DataGrid1_SortCommand(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e)
 		{
-			this.ViewState["strSort"] = e.SortExpression.ToString();
+			this.ViewState["strSort"] = e.SortExpression;
 			
 			this.BindGrid();
 		}

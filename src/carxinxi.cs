@@ -25,7 +25,7 @@ namespace myCode
         {
             DataGrid1.DataKeyField = "ID";
             DataGrid1.PageSize = Convert.ToInt32(pageDropDownListPer.Text);
-            string strpage = Convert.ToString(Convert.ToInt32(DataGrid1.CurrentPageIndex) + 1);
+            string strpage = Convert.ToString(DataGrid1.CurrentPageIndex + 1);
             ViewState["thisPage"] = strpage;
             string sqlstr = "Select * from 车辆 where 1=1 ";
             if (Convert.ToString(ViewState["Where"]) != "")
@@ -57,7 +57,7 @@ namespace myCode
             DataGrid1.DataBind();
             pagela.Text = "页次:<font color=#ff3333>" + strpage + "/" + DataGrid1.PageCount + "</font> 总数:<font color=#ff3333>" + dv.Count + "</font> ";
 			pageDropDownList1.Items.Clear();
-			for (int i = 1; i <= Convert.ToInt32(DataGrid1.PageCount); i++)
+			for (int i = 1; i <= DataGrid1.PageCount; i++)
 			{
 				pageDropDownList1.Items.Add(i.ToString() + "页");
 			}
@@ -66,7 +66,7 @@ namespace myCode
 
 		public void Pager(Object sender, System.EventArgs e)
 		{
-			string strCommand = ((LinkButton)sender).CommandArgument.ToString();
+			string strCommand = ((LinkButton)sender).CommandArgument;
 			switch (strCommand)
 			{
 				case "next":
@@ -86,14 +86,14 @@ namespace myCode
 		}
 		protected void DropDownList1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int selpage = Convert.ToInt32((pageDropDownList1.SelectedValue.ToString()).Replace("页", ""));
+			int selpage = Convert.ToInt32(pageDropDownList1.SelectedValue.Replace("页", ""));
 			DataGrid1.CurrentPageIndex = selpage - 1;
 			BindGrid();
 		}
 
 		protected void DataGrid1_SortCommand(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e)
 		{  //排序
-            ViewState["strSort"] = e.SortExpression.ToString();
+            ViewState["strSort"] = e.SortExpression;
 			BindGrid();
 		}
 		protected void DataGrid1_PageIndexChanged(object source, System.Web.UI.WebControls.DataGridPageChangedEventArgs e)

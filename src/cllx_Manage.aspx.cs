@@ -68,7 +68,7 @@ namespace myCode {
             DataGrid1.DataKeyField = "ID";
             DataGrid1.PageSize = System.Convert.ToInt32(pageDropDownListPer.Text);
             string thisPage;
-            thisPage = System.Convert.ToString((System.Convert.ToInt32(DataGrid1.CurrentPageIndex) + 1));
+            thisPage = System.Convert.ToString((DataGrid1.CurrentPageIndex + 1));
             this.ViewState["thisPage"] = thisPage;
             string strSql;
             strSql = "Select * from 车辆类型 where 1=1 ";
@@ -103,7 +103,7 @@ namespace myCode {
                         + ("</font> 总数:<font color=#ff3333>" + (dvPages.Count + "</font> "))));
             int tmpi;
             pageDropDownList1.Items.Clear();
-            for (tmpi = 1; (tmpi <= System.Convert.ToInt32(DataGrid1.PageCount)); tmpi = (tmpi + 1)) {
+            for (tmpi = 1; (tmpi <= DataGrid1.PageCount); tmpi = (tmpi + 1)) {
                 pageDropDownList1.Items.Add((tmpi.ToString() + "页"));
             }
             pageDropDownList1.Text = (thisPage + "页");
@@ -111,7 +111,7 @@ namespace myCode {
         
         public void Pager(object sender, System.EventArgs e) {
             string arg;
-            arg = ((System.Web.UI.WebControls.LinkButton)(sender)).CommandArgument.ToString();
+            arg = ((System.Web.UI.WebControls.LinkButton)(sender)).CommandArgument;
             switch (arg) {
                 case "next":
                     if ((DataGrid1.CurrentPageIndex < (DataGrid1.PageCount - 1))) {
@@ -134,13 +134,13 @@ namespace myCode {
         }
         
         protected void DropDownList1_SelectedIndexChanged(object sender, System.EventArgs e) {
-            System.Int32 iIndex = System.Convert.ToInt32(pageDropDownList1.SelectedValue.ToString().Replace("页", ""));
+            System.Int32 iIndex = System.Convert.ToInt32(pageDropDownList1.SelectedValue.Replace("页", ""));
             DataGrid1.CurrentPageIndex = (iIndex - 1);
             BindGrid();
         }
         
         protected void DataGrid1_SortCommand(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e) {
-            this.ViewState["strSort"] = e.SortExpression.ToString();
+            this.ViewState["strSort"] = e.SortExpression;
             BindGrid();
         }
         

@@ -55,7 +55,7 @@ namespace myCode {
         public void BindGrid() {
             this.DataGrid1.DataKeyField = "ID";
             this.DataGrid1.PageSize = System.Convert.ToInt32(this.pageDropDownListPer.Text);
-            string Mypage = System.Convert.ToString((System.Convert.ToInt32(this.DataGrid1.CurrentPageIndex) + 1));
+            string Mypage = System.Convert.ToString((this.DataGrid1.CurrentPageIndex + 1));
             this.ViewState["thisPage"] = Mypage;
             string ss = "Select * from 零件更换 where 1=1 ";
             if (string.Concat(((string)(this.ViewState["Where"])), "") != "") {
@@ -84,14 +84,14 @@ namespace myCode {
                         + (("/" + this.DataGrid1.PageCount) + ("</font> 总数:<font color=#ff3333>" + (dv.Count + "</font> "))));
             this.pageDropDownList1.Items.Clear();
             int I;
-            for (I = 1; (I <= System.Convert.ToInt32(this.DataGrid1.PageCount)); I = (I + 1)) {
+            for (I = 1; (I <= this.DataGrid1.PageCount); I = (I + 1)) {
                 this.pageDropDownList1.Items.Add((I.ToString() + "页"));
             }
             this.pageDropDownList1.Text = (Mypage + "页");
         }
         
         public void Pager(object sender, System.EventArgs e) {
-            switch (((LinkButton)(sender)).CommandArgument.ToString()) {
+            switch (((LinkButton)(sender)).CommandArgument) {
                 case "next":
                     if ((this.DataGrid1.CurrentPageIndex < (this.DataGrid1.PageCount - 1))) {
                         this.DataGrid1.CurrentPageIndex = (this.DataGrid1.CurrentPageIndex + 1);
@@ -106,20 +106,20 @@ namespace myCode {
                     this.DataGrid1.CurrentPageIndex = (this.DataGrid1.PageCount - 1);
                     break;
                 default:
-                    this.DataGrid1.CurrentPageIndex = System.Convert.ToInt32(((LinkButton)(sender)).CommandArgument.ToString());
+                    this.DataGrid1.CurrentPageIndex = System.Convert.ToInt32(((LinkButton)(sender)).CommandArgument);
                     break;
             }
             this.BindGrid();
         }
         
         protected void DropDownList1_SelectedIndexChanged(object sender, System.EventArgs e) {
-            int cpid = (System.Convert.ToInt32(this.pageDropDownList1.SelectedValue.ToString().Replace("页", "")) - 1);
+            int cpid = (System.Convert.ToInt32(this.pageDropDownList1.SelectedValue.Replace("页", "")) - 1);
             this.DataGrid1.CurrentPageIndex = cpid;
             this.BindGrid();
         }
         
         protected void DataGrid1_SortCommand(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e) {
-            this.ViewState["strSort"] = e.SortExpression.ToString();
+            this.ViewState["strSort"] = e.SortExpression;
             this.BindGrid();
         }
         

@@ -32,7 +32,7 @@ namespace myCode
         {
             DataGrid1.DataKeyField = "ID";
             DataGrid1.PageSize = Convert.ToInt32(pageDropDownListPer.Text);
-            string thisPage = Convert.ToString(Convert.ToInt32(DataGrid1.CurrentPageIndex) + 1);
+            string thisPage = Convert.ToString(DataGrid1.CurrentPageIndex + 1);
             ViewState["thisPage"] = thisPage;
             string strSql = "Select * from 维修 where 1=1 ";
             if ((string)ViewState["ID"] != "")
@@ -70,7 +70,7 @@ namespace myCode
 
             pagela.Text = "页次:<font color=#ff3333>" + thisPage + "/" + DataGrid1.PageCount + "</font> 总数:<font color=#ff3333>" + dv.Count + "</font> ";
             pageDropDownList1.Items.Clear();
-            for (int i = 1; i <= Convert.ToInt32(DataGrid1.PageCount); i++)
+            for (int i = 1; i <= DataGrid1.PageCount; i++)
             {
                 pageDropDownList1.Items.Add(i + "页");
             }
@@ -79,7 +79,7 @@ namespace myCode
 
         public void Pager(object sender, EventArgs e)
         {
-            string pageType = ((LinkButton)sender).CommandArgument.ToString();
+            string pageType = ((LinkButton)sender).CommandArgument;
 
             switch (pageType)
             {
@@ -111,14 +111,14 @@ namespace myCode
 
         protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int selectedIndex = Convert.ToInt32(pageDropDownList1.SelectedValue.ToString().Replace("页", ""));
+            int selectedIndex = Convert.ToInt32(pageDropDownList1.SelectedValue.Replace("页", ""));
             DataGrid1.CurrentPageIndex = (selectedIndex - 1);
             BindGrid();
         }
 
         protected void DataGrid1_SortCommand(object source, DataGridSortCommandEventArgs e)
         {
-            ViewState["strSort"] = e.SortExpression.ToString();
+            ViewState["strSort"] = e.SortExpression;
             BindGrid();
         }
 

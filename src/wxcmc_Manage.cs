@@ -43,7 +43,7 @@ namespace myCode
         {
             DataGrid1.DataKeyField = "ID";
             DataGrid1.PageSize = Convert.ToInt32(pageDropDownListPer.Text);
-            string thisPage = Convert.ToString(Convert.ToInt32(DataGrid1.CurrentPageIndex) + 1);
+            string thisPage = Convert.ToString(DataGrid1.CurrentPageIndex + 1);
             ViewState["thisPage"] = thisPage;
             string strSql = "Select * from 维修厂名称 where 1=1 ";
             if (ViewState["Where"] + "" != "")
@@ -78,7 +78,7 @@ namespace myCode
             pagela.Text = "页次:<font color=#ff3333>" + thisPage + "/" + DataGrid1.PageCount +
                 "</font> 总数:<font color=#ff3333>" + myView.Count + "</font> ";
             pageDropDownList1.Items.Clear();
-            for (int i = 1; i <= Convert.ToInt32(DataGrid1.PageCount); i++)
+            for (int i = 1; i <= DataGrid1.PageCount; i++)
             {
                 pageDropDownList1.Items.Add(i.ToString() + "页");
             }
@@ -87,7 +87,7 @@ namespace myCode
         #endregion
         public void Pager(object sender, EventArgs e)
         {
-            string pageButton = ((LinkButton)sender).CommandArgument.ToString();
+            string pageButton = ((LinkButton)sender).CommandArgument;
             switch (pageButton)
             {
                 case "next":
@@ -111,7 +111,7 @@ namespace myCode
         // DropDownList1
         protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int size = Convert.ToInt32(pageDropDownList1.SelectedValue.ToString().Replace("页", ""));
+            int size = Convert.ToInt32(pageDropDownList1.SelectedValue.Replace("页", ""));
             DataGrid1.CurrentPageIndex = size - 1;
             BindGrid();
         }
@@ -119,7 +119,7 @@ namespace myCode
         // DataGrid1_SortCommand
         protected void DataGrid1_SortCommand(object source, DataGridSortCommandEventArgs e)
         {
-            ViewState["strSort"] = e.SortExpression.ToString();
+            ViewState["strSort"] = e.SortExpression;
             BindGrid();
         }
         // DataGrid1_PageIndexChanged
